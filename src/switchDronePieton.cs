@@ -92,4 +92,39 @@ public partial class switchDronePieton : MonoBehaviour
 			this.cooldown = 1;
 		}
 	}
+
+	/// <summary>
+	/// First-person view from the drone: its cameras on, the walker's off, and the stick HUD faded.
+	/// </summary>
+	public virtual void toDrone()
+	{
+		this.DRONECAM.SetActive(true);
+		this.DRONECAMDOWN.SetActive(true);
+		this.WALKERCAM.SetActive(false);
+		this.labels.SetActive(false);
+		this.leftBG.SetActive(false);
+		this.rightBG.SetActive(false);
+		this.leftBG_fade.SetActive(true);
+		this.rightBG_fade.SetActive(true);
+		((Renderer)this.leftKnob.GetComponent(typeof(Renderer))).material.shader = this.shader_1_fade;
+		((Renderer)this.rightKnob.GetComponent(typeof(Renderer))).material.shader = this.shader_1_fade;
+	}
+
+	/// <summary>
+	/// Line-of-sight view from the walker: the walker's camera on, the drone's off, and the full stick
+	/// HUD.
+	/// </summary>
+	public virtual void toDroneLOS()
+	{
+		this.WALKERCAM.SetActive(true);
+		this.DRONECAM.SetActive(false);
+		this.DRONECAMDOWN.SetActive(false);
+		this.labels.SetActive(true);
+		this.leftBG.SetActive(true);
+		this.rightBG.SetActive(true);
+		this.leftBG_fade.SetActive(false);
+		this.rightBG_fade.SetActive(false);
+		((Renderer)this.leftKnob.GetComponent(typeof(Renderer))).material.shader = this.shader_1;
+		((Renderer)this.rightKnob.GetComponent(typeof(Renderer))).material.shader = this.shader_1;
+	}
 }
