@@ -32,13 +32,8 @@ public class menu : MonoBehaviour
 
 	public GameObject mesh4;
 
-	/// <summary>
-	/// setDrones writes every unlock flag as 1 on each start, so the padlocks and unlock checks
-	/// below always see items as unlocked.
-	/// </summary>
 	public virtual void Start()
 	{
-		this.setDrones();
 	}
 
 	public virtual void Update()
