@@ -38,7 +38,7 @@ static void Run(string[] words)
 	switch (words[0])
 	{
 		case "wait":
-			Wait(float.Parse(words[1], CultureInfo.InvariantCulture));
+			Wait(Number(words[1]));
 			return;
 		case "tilt":
 			Input.acceleration = new Vector3(Number(words[1]), Number(words[2]), Number(words[3]));
