@@ -85,8 +85,7 @@ public class gestion_icones : MonoBehaviour
 	/// </summary>
 	public virtual void nextStep(string name)
 	{
-		string text = name;
-		if (text == "start")
+		if (name == "start")
 		{
 			// Only a fresh course starts the timer; touching start during a run does not restart
 			// it.
@@ -101,7 +100,7 @@ public class gestion_icones : MonoBehaviour
 				((Renderer)this.cp1.GetComponent(typeof(Renderer))).material = this.matEnabled;
 			}
 		}
-		else if (text == "cp01")
+		else if (name == "cp01")
 		{
 			if (this.step == 1)
 			{
@@ -111,7 +110,7 @@ public class gestion_icones : MonoBehaviour
 				((gestion_sons_UI)this.emetteurSons.GetComponent(typeof(gestion_sons_UI))).jouer_son_checkpoint();
 			}
 		}
-		else if (text == "cp02")
+		else if (name == "cp02")
 		{
 			if (this.step == 2)
 			{
@@ -121,7 +120,7 @@ public class gestion_icones : MonoBehaviour
 				((gestion_sons_UI)this.emetteurSons.GetComponent(typeof(gestion_sons_UI))).jouer_son_checkpoint();
 			}
 		}
-		else if (text == "cp03")
+		else if (name == "cp03")
 		{
 			if (this.step == 3)
 			{
@@ -131,7 +130,7 @@ public class gestion_icones : MonoBehaviour
 				((gestion_sons_UI)this.emetteurSons.GetComponent(typeof(gestion_sons_UI))).jouer_son_checkpoint();
 			}
 		}
-		else if (text == "cp04")
+		else if (name == "cp04")
 		{
 			if (this.step == 4)
 			{
@@ -141,7 +140,7 @@ public class gestion_icones : MonoBehaviour
 				((gestion_sons_UI)this.emetteurSons.GetComponent(typeof(gestion_sons_UI))).jouer_son_checkpoint();
 			}
 		}
-		else if (text == "cp05")
+		else if (name == "cp05")
 		{
 			if (this.step == 5)
 			{
@@ -151,7 +150,7 @@ public class gestion_icones : MonoBehaviour
 				((gestion_sons_UI)this.emetteurSons.GetComponent(typeof(gestion_sons_UI))).jouer_son_checkpoint();
 			}
 		}
-		else if (text == "cp06")
+		else if (name == "cp06")
 		{
 			if (this.step == 6)
 			{
@@ -161,7 +160,7 @@ public class gestion_icones : MonoBehaviour
 				((gestion_sons_UI)this.emetteurSons.GetComponent(typeof(gestion_sons_UI))).jouer_son_checkpoint();
 			}
 		}
-		else if (text == "cp07")
+		else if (name == "cp07")
 		{
 			if (this.step == 7)
 			{
@@ -171,7 +170,7 @@ public class gestion_icones : MonoBehaviour
 				((gestion_sons_UI)this.emetteurSons.GetComponent(typeof(gestion_sons_UI))).jouer_son_checkpoint();
 			}
 		}
-		else if (text == "cp08")
+		else if (name == "cp08")
 		{
 			if (this.step == 8)
 			{
@@ -181,7 +180,7 @@ public class gestion_icones : MonoBehaviour
 				((gestion_sons_UI)this.emetteurSons.GetComponent(typeof(gestion_sons_UI))).jouer_son_checkpoint();
 			}
 		}
-		else if (text == "cp09")
+		else if (name == "cp09")
 		{
 			if (this.step == 9)
 			{
@@ -191,7 +190,7 @@ public class gestion_icones : MonoBehaviour
 				((gestion_sons_UI)this.emetteurSons.GetComponent(typeof(gestion_sons_UI))).jouer_son_checkpoint();
 			}
 		}
-		else if (text == "cp10")
+		else if (name == "cp10")
 		{
 			if (this.step == 10)
 			{
@@ -201,7 +200,7 @@ public class gestion_icones : MonoBehaviour
 				((gestion_sons_UI)this.emetteurSons.GetComponent(typeof(gestion_sons_UI))).jouer_son_checkpoint();
 			}
 		}
-		else if (text == "cp11")
+		else if (name == "cp11")
 		{
 			if (this.step == 11)
 			{
@@ -211,7 +210,7 @@ public class gestion_icones : MonoBehaviour
 				((gestion_sons_UI)this.emetteurSons.GetComponent(typeof(gestion_sons_UI))).jouer_son_checkpoint();
 			}
 		}
-		else if (text == "end")
+		else if (name == "end")
 		{
 			// Step 12 means cp11 was reached. resetGame runs before the success window opens, so
 			// the timer stops and cannot trigger a fail afterwards.

@@ -29,24 +29,21 @@ public class gestion_sons_UI : MonoBehaviour
 	/// </summary>
 	public virtual void jouer_son_checkpoint()
 	{
-		AudioSource audioSource = default(AudioSource);
-		audioSource = (AudioSource)this.GetComponent(typeof(AudioSource));
+		AudioSource audioSource = (AudioSource)this.GetComponent(typeof(AudioSource));
 		audioSource.clip = this.cp_sound;
 		audioSource.Play();
 	}
 
 	public virtual void jouer_son_success()
 	{
-		AudioSource audioSource = default(AudioSource);
-		audioSource = (AudioSource)this.GetComponent(typeof(AudioSource));
+		AudioSource audioSource = (AudioSource)this.GetComponent(typeof(AudioSource));
 		audioSource.clip = this.success_sound;
 		audioSource.Play();
 	}
 
 	public virtual void jouer_son_fail()
 	{
-		AudioSource audioSource = default(AudioSource);
-		audioSource = (AudioSource)this.GetComponent(typeof(AudioSource));
+		AudioSource audioSource = (AudioSource)this.GetComponent(typeof(AudioSource));
 		audioSource.clip = this.fail_sound;
 		audioSource.Play();
 	}

@@ -19,11 +19,9 @@ public class reflux_eaux : MonoBehaviour
 	public virtual void Update()
 	{
 		// Swing of plus or minus 0.1 units; a full cycle takes 2π / 0.8, about 7.85 seconds.
-		float num = this.middle_alt + 0.1f * Mathf.Cos(Time.time * 0.8f);
+		float altitude = this.middle_alt + 0.1f * Mathf.Cos(Time.time * 0.8f);
 		Vector3 position = this.transform.position;
-		float num2 = num;
-		position.y = num2;
-		Vector3 vector2;
-		this.transform.position = vector2 = position;
+		position.y = altitude;
+		this.transform.position = position;
 	}
 }

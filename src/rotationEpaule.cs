@@ -18,25 +18,18 @@ public class rotationEpaule : MonoBehaviour
 
 	public virtual void Update()
 	{
-		float num = default(float);
-		float num2 = default(float);
 		Debug.Log(RuntimeServices.op_Addition("acc en z :", Input.acceleration.z));
-		float num3;
-		Vector3 vector;
 		// Runs only while acceleration y is negative; otherwise the angle and view are left
 		// unchanged.
 		if (!(Input.acceleration.y >= 0))
 		{
-			num = ((Input.acceleration.z + 0.6f) * 10) / 3;
-			// Maps z into a pitch clamped to plus or minus 20 degrees; at z = -0.6, num is 0 and
+			float tilt = ((Input.acceleration.z + 0.6f) * 10) / 3;
+			// Maps z into a pitch clamped to plus or minus 20 degrees; at z = -0.6, tilt is 0 and
 			// the pitch is -30, clamped to -20.
-			num2 = Mathf.Clamp((-1 * (60 * num + 30)), -20, 20);
-			num3 = num2;
-			vector = this.transform.localEulerAngles;
-			float num4;
-			vector.x = num4 = num3;
-			Vector3 vector2;
-			this.transform.localEulerAngles = vector2 = vector;
+			float pitch = Mathf.Clamp((-1 * (60 * tilt + 30)), -20, 20);
+			Vector3 angles = this.transform.localEulerAngles;
+			angles.x = pitch;
+			this.transform.localEulerAngles = angles;
 			// Below z = -0.95 it switches to toDroneLOS; above z = -0.1 it switches to toDrone.
 			// Between them the view stays as it is.
 			if (!(Input.acceleration.z >= -0.95f))

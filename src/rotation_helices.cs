@@ -32,16 +32,15 @@ public class rotation_helices : MonoBehaviour
 
 	public virtual void rotatePropeller()
 	{
-		Vector2 zero = Vector2.zero;
-		zero = new Vector2(1, 0);
-		zero.x = zero.x * this.rotationSpeed.x;
-		zero.y = 0;
+		Vector2 rotation = new Vector2(1, 0);
+		rotation.x = rotation.x * this.rotationSpeed.x;
+		rotation.y = 0;
 		// Scales by frame time so the spin rate holds at any frame rate; at 60 fps each frame
 		// turns about 33 degrees.
-		zero *= Time.deltaTime;
-		((Transform)this.propeller1.GetComponent(typeof(Transform))).Rotate(0, zero.x, 0, Space.Self);
-		((Transform)this.propeller2.GetComponent(typeof(Transform))).Rotate(0, zero.x, 0, Space.Self);
-		((Transform)this.propeller3.GetComponent(typeof(Transform))).Rotate(0, zero.x, 0, Space.Self);
-		((Transform)this.propeller4.GetComponent(typeof(Transform))).Rotate(0, zero.x, 0, Space.Self);
+		rotation *= Time.deltaTime;
+		((Transform)this.propeller1.GetComponent(typeof(Transform))).Rotate(0, rotation.x, 0, Space.Self);
+		((Transform)this.propeller2.GetComponent(typeof(Transform))).Rotate(0, rotation.x, 0, Space.Self);
+		((Transform)this.propeller3.GetComponent(typeof(Transform))).Rotate(0, rotation.x, 0, Space.Self);
+		((Transform)this.propeller4.GetComponent(typeof(Transform))).Rotate(0, rotation.x, 0, Space.Self);
 	}
 }

@@ -26,14 +26,13 @@ public class rotation_helices_helico : MonoBehaviour
 
 	public virtual void rotatePropeller()
 	{
-		Vector2 zero = Vector2.zero;
-		zero = new Vector2(1, 0);
-		zero.x = zero.x * this.rotationSpeed.x;
-		zero.y = 0;
+		Vector2 rotation = new Vector2(1, 0);
+		rotation.x = rotation.x * this.rotationSpeed.x;
+		rotation.y = 0;
 		// The first rotor turns about local Y and the second about local X, to match each rotor's
 		// own axis.
-		zero *= Time.deltaTime;
-		((Transform)this.propeller1.GetComponent(typeof(Transform))).Rotate(0, zero.x, 0, Space.Self);
-		((Transform)this.propeller2.GetComponent(typeof(Transform))).Rotate(zero.x, 0, 0, Space.Self);
+		rotation *= Time.deltaTime;
+		((Transform)this.propeller1.GetComponent(typeof(Transform))).Rotate(0, rotation.x, 0, Space.Self);
+		((Transform)this.propeller2.GetComponent(typeof(Transform))).Rotate(rotation.x, 0, 0, Space.Self);
 	}
 }

@@ -29,12 +29,10 @@ public class rotation_icone : MonoBehaviour
 	{
 		this.transform.Rotate(Vector3.up * Time.deltaTime * this.rotSpeed, Space.World);
 		// Bobs 0.25 units around the starting height, one full cycle about every 3.14 seconds.
-		float num = this.middle_alt + 0.25f * Mathf.Cos(Time.time * 2);
+		float altitude = this.middle_alt + 0.25f * Mathf.Cos(Time.time * 2);
 		Vector3 position = this.transform.position;
-		float num2 = num;
-		position.y = num2;
-		Vector3 vector2;
-		this.transform.position = vector2 = position;
+		position.y = altitude;
+		this.transform.position = position;
 	}
 
 	/// <summary>
