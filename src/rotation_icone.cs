@@ -19,7 +19,7 @@ public class rotation_icone : MonoBehaviour
 	{
 		this.rotSpeed = 90;
 		this.middle_alt = this.transform.position.y;
-		if (((UnityEngine.Object)this).name == "start")
+		if (this.name == "start")
 		{
 			this.isStart = true;
 		}
@@ -41,6 +41,6 @@ public class rotation_icone : MonoBehaviour
 	/// </summary>
 	public virtual void OnTriggerEnter(Collider entreEnCollision)
 	{
-		((gestion_icones)this.startGameObject.GetComponent(typeof(gestion_icones))).nextStep(((UnityEngine.Object)this).name);
+		((gestion_icones)this.startGameObject.GetComponent(typeof(gestion_icones))).nextStep(this.name);
 	}
 }
