@@ -21,7 +21,7 @@ public class rotationEpaule : MonoBehaviour
 		Debug.Log(RuntimeServices.op_Addition("acc en z :", Input.acceleration.z));
 		// Runs only while acceleration y is negative; otherwise the angle and view are left
 		// unchanged.
-		if (!(Input.acceleration.y >= 0))
+		if (Input.acceleration.y < 0)
 		{
 			float tilt = ((Input.acceleration.z + 0.6f) * 10) / 3;
 			// Maps z into a pitch clamped to plus or minus 20 degrees; at z = -0.6, tilt is 0 and
@@ -32,11 +32,11 @@ public class rotationEpaule : MonoBehaviour
 			this.transform.localEulerAngles = angles;
 			// Below z = -0.95 it switches to toDroneLOS; above z = -0.1 it switches to toDrone.
 			// Between them the view stays as it is.
-			if (!(Input.acceleration.z >= -0.95f))
+			if (Input.acceleration.z < -0.95f)
 			{
 				((switchDronePieton)GameObject.Find("switchDroneJoueur").GetComponent(typeof(switchDronePieton))).toDroneLOS();
 			}
-			if (!(Input.acceleration.z <= -0.1f))
+			if (Input.acceleration.z > -0.1f)
 			{
 				((switchDronePieton)GameObject.Find("switchDroneJoueur").GetComponent(typeof(switchDronePieton))).toDrone();
 			}

@@ -60,13 +60,13 @@ public partial class switchDronePieton : MonoBehaviour
 	/// </summary>
 	public virtual void Update()
 	{
-		if (!(this.cooldown <= 0))
+		if (this.cooldown > 0)
 		{
 			this.cooldown -= Time.deltaTime;
 		}
 		else
 		{
-			if (!(this.cooldown >= 0))
+			if (this.cooldown < 0)
 			{
 				this.cooldown = 0;
 			}
