@@ -3,7 +3,7 @@ using System.Linq;
 using UnityEngine;
 using Xunit;
 
-// One test for each job of ../shared/JOBS.md, numbered as there.
+// One test for each job that the game offers a player.
 public class JobTests : SceneTest
 {
 	private static readonly string[] checkpoints = Enumerable.Range(1, 11).Select(i => "cp" + i.ToString("00")).ToArray();
@@ -11,7 +11,7 @@ public class JobTests : SceneTest
 	private static readonly string[] unlocks = { "FlyingCar", "Bug", "Helicopter", "campsite" };
 
 	[Fact]
-	public void Job01CourseRunsFromStartToEnd()
+	public void CourseRunsFromStartToEnd()
 	{
 		Scene.Wait(1);
 		Assert.Equal(90, Angles("cp05").y, 3);
@@ -38,7 +38,7 @@ public class JobTests : SceneTest
 	}
 
 	[Fact]
-	public void Job02MenuPanelsOpenAndClose()
+	public void MenuPanelsOpenAndClose()
 	{
 		menu m = Scene.Script<menu>("menu");
 		m.openMenu();
@@ -53,7 +53,7 @@ public class JobTests : SceneTest
 	}
 
 	[Fact]
-	public void Job03PadlockHiddenOnlyWhenFlagIsExactlyOne()
+	public void PadlockHiddenOnlyWhenFlagIsExactlyOne()
 	{
 		PlayerPrefs.SetInt("Bug", 1);
 		PlayerPrefs.SetInt("Helicopter", 2);
@@ -63,7 +63,7 @@ public class JobTests : SceneTest
 	}
 
 	[Fact]
-	public void Job04UnlockedDroneModelsSwapToExactlyOne()
+	public void UnlockedDroneModelsSwapToExactlyOne()
 	{
 		menu m = Scene.Script<menu>("menu");
 		foreach (string flag in JobTests.unlocks)
@@ -80,7 +80,7 @@ public class JobTests : SceneTest
 	}
 
 	[Fact]
-	public void Job05LevelsLoadTheirScenes()
+	public void LevelsLoadTheirScenes()
 	{
 		menu m = Scene.Script<menu>("menu");
 		m.goToStreet();
@@ -95,7 +95,7 @@ public class JobTests : SceneTest
 	}
 
 	[Fact]
-	public void Job06SetDronesAndResetDrones()
+	public void SetDronesAndResetDrones()
 	{
 		menu m = Scene.Script<menu>("menu");
 		m.setDrones();
@@ -105,7 +105,7 @@ public class JobTests : SceneTest
 	}
 
 	[Fact]
-	public void Job07RewardedVideosUnlockTheirDrone()
+	public void RewardedVideosUnlockTheirDrone()
 	{
 		gestionPUB pub = Scene.Script<gestionPUB>("menu");
 		pub.lancerPUB();
@@ -119,7 +119,7 @@ public class JobTests : SceneTest
 	}
 
 	[Fact]
-	public void Job08PurchaseUnlocksAllAndResetLocksAll()
+	public void PurchaseUnlocksAllAndResetLocksAll()
 	{
 		gestionPUB pub = Scene.Script<gestionPUB>("menu");
 		pub.achat_reussi();
@@ -130,14 +130,14 @@ public class JobTests : SceneTest
 	}
 
 	[Fact]
-	public void Job09QuitAsksTheEngine()
+	public void QuitAsksTheEngine()
 	{
 		Scene.Script<menu>("menu").quitGame();
 		Assert.StartsWith("Application.Quit", this.Printed());
 	}
 
 	[Fact]
-	public void Job10ViewSwitchesFromWalkerToDrone()
+	public void ViewSwitchesFromWalkerToDrone()
 	{
 		Assert.True(Shown("WALKERCAM") && Shown("labels") && Shown("leftBG"));
 		Assert.False(Shown("DRONECAM") || Shown("DRONECAMDOWN") || Shown("leftBG_fade"));
@@ -150,24 +150,24 @@ public class JobTests : SceneTest
 	}
 
 	[Fact]
-	public void Job11TiltPitchesTheShoulder()
+	public void TiltPitchesTheShoulder()
 	{
 		Input.acceleration = new Vector3(0, -1, -0.8f);
-		Scene.Wait(0.1f);
+		Scene.Wait(Scene.frameStep);
 		Assert.Equal(10, Angles("epaule").x, 3);
 		Assert.StartsWith("acc en z :-0.8", this.Printed());
 	}
 
 	[Fact]
-	public void Job12PropellersSpin()
+	public void PropellersSpin()
 	{
-		Scene.Wait(0.1f);
+		Scene.Wait(Scene.frameStep);
 		Assert.All(new[] { "propeller1", "propeller2", "propeller3", "propeller4", "rotor1" }, p => Assert.Equal(new Vector3(0, 200, 0).ToString(), Angles(p).ToString()));
 		Assert.Equal(new Vector3(200, 0, 0).ToString(), Angles("rotor2").ToString());
 	}
 
 	[Fact]
-	public void Job13PoliceLightsBlinkOnTwoTracks()
+	public void PoliceLightsBlinkOnTwoTracks()
 	{
 		Light blue = (Light)Scene.Find("blueLight").GetComponent(typeof(Light));
 		Light red = (Light)Scene.Find("redLight").GetComponent(typeof(Light));
@@ -175,7 +175,7 @@ public class JobTests : SceneTest
 		float[] seenBlue = new float[2], seenRed = new float[2];
 		for (int frame = 0; frame < 100; frame++)
 		{
-			Scene.Wait(0.1f);
+			Scene.Wait(Scene.frameStep);
 			Assert.Contains(blue.intensity, new[] { 0f, 6f });
 			Assert.Contains(red.intensity, new[] { 0f, 6f });
 			seenBlue[(int)blue.intensity / 6]++;
@@ -186,14 +186,14 @@ public class JobTests : SceneTest
 	}
 
 	[Fact]
-	public void Job14WaterBobsAroundItsHeight()
+	public void WaterBobsAroundItsHeight()
 	{
 		Scene.Wait(2);
 		Assert.Equal(0.5 + 0.1 * Math.Cos(0.8 * Time.time), Scene.Find("water").transform.position.y, 4);
 	}
 
 	[Fact]
-	public void Job15SticksKeepTheLastValue()
+	public void SticksKeepTheLastValue()
 	{
 		Scene.Send(Scene.Find("stick"), "readstickGauche", "0.5", "-1");
 		Assert.Equal("x :0.5   y : -1", this.Printed().Trim());

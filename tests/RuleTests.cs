@@ -110,21 +110,21 @@ public class RuleTests : SceneTest
 	public void TiltClampsAndSwitchesOnlyPastItsThresholds()
 	{
 		Input.acceleration = new Vector3(0, -1, -0.5f);
-		Scene.Wait(0.1f);
+		Scene.Wait(Scene.frameStep);
 		Assert.Equal(-20, Angles("epaule").x, 3);
 		Assert.True(Shown("WALKERCAM"));
 		Input.acceleration = new Vector3(0, -1, -0.05f);
-		Scene.Wait(0.1f);
+		Scene.Wait(Scene.frameStep);
 		Assert.True(Shown("DRONECAM") && !Shown("WALKERCAM"));
 		Input.acceleration = new Vector3(0, -1, -0.9f);
-		Scene.Wait(0.1f);
+		Scene.Wait(Scene.frameStep);
 		Assert.Equal(20, Angles("epaule").x, 3);
 		Assert.True(Shown("DRONECAM"));
 		Input.acceleration = new Vector3(0, -1, -0.96f);
-		Scene.Wait(0.1f);
+		Scene.Wait(Scene.frameStep);
 		Assert.True(Shown("WALKERCAM") && !Shown("DRONECAM"));
 		Input.acceleration = new Vector3(0, 0, -0.05f);
-		Scene.Wait(0.1f);
+		Scene.Wait(Scene.frameStep);
 		Assert.Equal(20, Angles("epaule").x, 3);
 		Assert.True(Shown("WALKERCAM"));
 	}
